@@ -410,24 +410,31 @@ namespace ColorExtraction_Sample
 			{
 				if (openFileDialog1.ShowDialog() != DialogResult.Cancel)
 				{
-                    StreamReader rdr = new StreamReader(openFileDialog1.FileName);
-					// double.Parse uses the current culture, so a file must be read with the same
-					// decimal separator it was written with. A missing or non-numeric line throws,
-					// and because nothing here catches it, the reader is never closed.
-					m_Chart.color[0] = double.Parse(rdr.ReadLine());
-					m_Chart.color[1] = double.Parse(rdr.ReadLine());
-					m_Chart.color[2] = double.Parse(rdr.ReadLine());
-					m_Chart.flag = (f_colorcheck_flag)int.Parse(rdr.ReadLine());
-					m_Chart.mat[0] = double.Parse(rdr.ReadLine());
-					m_Chart.mat[1] = double.Parse(rdr.ReadLine());
-					m_Chart.mat[2] = double.Parse(rdr.ReadLine());
-					m_Chart.mat[3] = double.Parse(rdr.ReadLine());
-					m_Chart.mat[4] = double.Parse(rdr.ReadLine());
-					m_Chart.mat[5] = double.Parse(rdr.ReadLine());
-					// The chart is stored only after all ten lines have parsed, so a failed read
-					// leaves the previous chart in place.
-					m_PTRchartArray[0] = m_Chart;
-					rdr.Close();
+					try
+					{
+						using (StreamReader rdr = new StreamReader(openFileDialog1.FileName))
+						{
+							// double.Parse uses the current culture, so a file must be read with the
+							// same decimal separator it was written with.
+							m_Chart.color[0] = double.Parse(rdr.ReadLine());
+							m_Chart.color[1] = double.Parse(rdr.ReadLine());
+							m_Chart.color[2] = double.Parse(rdr.ReadLine());
+							m_Chart.flag = (f_colorcheck_flag)int.Parse(rdr.ReadLine());
+							m_Chart.mat[0] = double.Parse(rdr.ReadLine());
+							m_Chart.mat[1] = double.Parse(rdr.ReadLine());
+							m_Chart.mat[2] = double.Parse(rdr.ReadLine());
+							m_Chart.mat[3] = double.Parse(rdr.ReadLine());
+							m_Chart.mat[4] = double.Parse(rdr.ReadLine());
+							m_Chart.mat[5] = double.Parse(rdr.ReadLine());
+							// The chart is stored only after all ten lines have parsed, so a failed read
+							// leaves the previous chart in place.
+							m_PTRchartArray[0] = m_Chart;
+						}
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 			}
 
@@ -458,37 +465,44 @@ namespace ColorExtraction_Sample
 			{
 				if (dlg.ShowDialog() != DialogResult.Cancel)
 				{
-                    // If a write throws, nothing here catches it and the writer is never closed.
-                    StreamWriter wtr = new StreamWriter(dlg.FileName);
-					wtr.WriteLine(m_PTRchartArray[0].color[0]);
-					wtr.WriteLine(m_PTRchartArray[0].color[1]);
-					wtr.WriteLine(m_PTRchartArray[0].color[2]);
-
-					// フラグ処理
-					// 下位ビットを検索し計算結果の有無を検査
-					str = m_PTRchartArray[0].flag.ToString();
-					if (str.IndexOf("F_CC_CALCULATED_VARIANCE") >= 0)
+					try
 					{
-						// F_CC_CALCULATED_VARIANCE
-						flg |= (int)f_colorcheck_flag.F_CC_CALCULATED_VARIANCE;  // 計算実施済みフラグON
-					}
-					// 下位ビットを検索しマハラノビスの有無を検査
-					if (str.IndexOf("F_CC_VALID_MAHALANOBIS") >= 0)
-					{
-						// F_CC_VALID_MAHALANOBIS
-						flg |= (int)f_colorcheck_flag.F_CC_VALID_MAHALANOBIS;    // マハラノビス行列有効フラグ
-					}
-					// The flag is written as a plain integer so that int.Parse on load can cast it
-					// back.
-					wtr.WriteLine(flg.ToString());
+						using (StreamWriter wtr = new StreamWriter(dlg.FileName))
+						{
+							wtr.WriteLine(m_PTRchartArray[0].color[0]);
+							wtr.WriteLine(m_PTRchartArray[0].color[1]);
+							wtr.WriteLine(m_PTRchartArray[0].color[2]);
 
-					wtr.WriteLine(m_PTRchartArray[0].mat[0]);
-					wtr.WriteLine(m_PTRchartArray[0].mat[1]);
-					wtr.WriteLine(m_PTRchartArray[0].mat[2]);
-					wtr.WriteLine(m_PTRchartArray[0].mat[3]);
-					wtr.WriteLine(m_PTRchartArray[0].mat[4]);
-					wtr.WriteLine(m_PTRchartArray[0].mat[5]);
-					wtr.Close();
+							// フラグ処理
+							// 下位ビットを検索し計算結果の有無を検査
+							str = m_PTRchartArray[0].flag.ToString();
+							if (str.IndexOf("F_CC_CALCULATED_VARIANCE") >= 0)
+							{
+								// F_CC_CALCULATED_VARIANCE
+								flg |= (int)f_colorcheck_flag.F_CC_CALCULATED_VARIANCE;  // 計算実施済みフラグON
+							}
+							// 下位ビットを検索しマハラノビスの有無を検査
+							if (str.IndexOf("F_CC_VALID_MAHALANOBIS") >= 0)
+							{
+								// F_CC_VALID_MAHALANOBIS
+								flg |= (int)f_colorcheck_flag.F_CC_VALID_MAHALANOBIS;    // マハラノビス行列有効フラグ
+							}
+							// The flag is written as a plain integer so that int.Parse on load can cast it
+							// back.
+							wtr.WriteLine(flg.ToString());
+
+							wtr.WriteLine(m_PTRchartArray[0].mat[0]);
+							wtr.WriteLine(m_PTRchartArray[0].mat[1]);
+							wtr.WriteLine(m_PTRchartArray[0].mat[2]);
+							wtr.WriteLine(m_PTRchartArray[0].mat[3]);
+							wtr.WriteLine(m_PTRchartArray[0].mat[4]);
+							wtr.WriteLine(m_PTRchartArray[0].mat[5]);
+						}
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 			}
 		}

@@ -245,6 +245,21 @@ namespace ColorExtraction_Sample.Tests
 		}
 
 		[Fact]
+		public void SaveWhereNoFileCanBeMadeShowsTheError()
+		{
+			Ui.Run(() =>
+			{
+				using (FormDriver d = new FormDriver())
+				{
+					string path = "/proc/" + Guid.NewGuid().ToString("N") + ".ini";
+					List<string> boxes = Ui.MessageBoxes(() => Ui.ChooseFile(path, () => d.Call("ButtonSaveParam_Click")));
+					Assert.Single(boxes);
+					Assert.False(File.Exists(path));
+				}
+			});
+		}
+
+		[Fact]
 		public void LoadPutsTheFilesChartInSlotZero()
 		{
 			Ui.Run(() =>
@@ -258,6 +273,23 @@ namespace ColorExtraction_Sample.Tests
 					Assert.Equal(new[] { 1.5, 2, 3 }, chart.color);
 					Assert.Equal(f_colorcheck_flag.F_CC_CALCULATED_VARIANCE, chart.flag);
 					Assert.Equal(new double[] { 4, 5, 6, 7, 8, 9 }, chart.mat);
+				}
+			});
+		}
+
+		[Fact]
+		public void LoadOfANonNumericLineShowsTheErrorKeepsTheChartAndClosesTheFile()
+		{
+			Ui.Run(() =>
+			{
+				using (FormDriver d = new FormDriver())
+				{
+					string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ini");
+					File.WriteAllLines(path, new[] { "1.5", "two", "3" });
+					List<string> boxes = Ui.MessageBoxes(() => Ui.ChooseFile(path, () => d.Call("ButtonLoadParam_Click")));
+					Assert.Single(boxes);
+					Assert.Equal(new double[3], d.Get<F_COLOR_CHART_PTR>("m_PTRchartArray")[0].color);
+					new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 				}
 			});
 		}
