@@ -205,18 +205,18 @@ namespace ColorExtraction_Sample
 		/// </summary>
 		private void ButtonExtraction_Click(object sender, System.EventArgs e)
 		{
-			fn_get_color_char();
+			fn_get_color_chart();
 			fnColor_extract();
 			CheckBoxSetArea.Checked = false;
 		}
 		#endregion
 
-		#region private void fn_get_color_char()
+		#region private void fn_get_color_chart()
 		/// <summary>
 		/// Measures the reference color of the source image's window into slot 0 of m_PTRchartArray
 		/// and overwrites any chart loaded from a file.
 		/// </summary>
-		private void fn_get_color_char()
+		private void fn_get_color_chart()
 		{
 			try
 			{
