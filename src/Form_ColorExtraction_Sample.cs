@@ -398,7 +398,7 @@ namespace ColorExtraction_Sample
 
 			// パラメータファイルから色情報（平均値と共分散行列と判定条件）を読み込む
 			// パラメータが保存されているパラメータファイルを指定する
-			F_COLOR_CHART m_Chart = F_COLOR_CHART.init();
+			F_COLOR_CHART chart = F_COLOR_CHART.init();
 
 			openFileDialog1.FileName = "param.ini";
 			openFileDialog1.Filter = "ini ファイル (*.ini)|*.ini";
@@ -416,19 +416,19 @@ namespace ColorExtraction_Sample
 						{
 							// double.Parse uses the current culture, so a file must be read with the
 							// same decimal separator it was written with.
-							m_Chart.color[0] = double.Parse(rdr.ReadLine());
-							m_Chart.color[1] = double.Parse(rdr.ReadLine());
-							m_Chart.color[2] = double.Parse(rdr.ReadLine());
-							m_Chart.flag = (f_colorcheck_flag)int.Parse(rdr.ReadLine());
-							m_Chart.mat[0] = double.Parse(rdr.ReadLine());
-							m_Chart.mat[1] = double.Parse(rdr.ReadLine());
-							m_Chart.mat[2] = double.Parse(rdr.ReadLine());
-							m_Chart.mat[3] = double.Parse(rdr.ReadLine());
-							m_Chart.mat[4] = double.Parse(rdr.ReadLine());
-							m_Chart.mat[5] = double.Parse(rdr.ReadLine());
+							chart.color[0] = double.Parse(rdr.ReadLine());
+							chart.color[1] = double.Parse(rdr.ReadLine());
+							chart.color[2] = double.Parse(rdr.ReadLine());
+							chart.flag = (f_colorcheck_flag)int.Parse(rdr.ReadLine());
+							chart.mat[0] = double.Parse(rdr.ReadLine());
+							chart.mat[1] = double.Parse(rdr.ReadLine());
+							chart.mat[2] = double.Parse(rdr.ReadLine());
+							chart.mat[3] = double.Parse(rdr.ReadLine());
+							chart.mat[4] = double.Parse(rdr.ReadLine());
+							chart.mat[5] = double.Parse(rdr.ReadLine());
 							// The chart is stored only after all ten lines have parsed, so a failed read
 							// leaves the previous chart in place.
-							m_PTRchartArray[0] = m_Chart;
+							m_PTRchartArray[0] = chart;
 						}
 					}
 					catch (Exception ex)
