@@ -49,8 +49,6 @@ namespace ColorExtraction_Sample
 		#region Form_ColorExtraction_Sample()
 		/*===========================================================*/
 		/// <summary>
-		/// 番号：MainForm.1
-		/// 
 		/// Form_ColorExtraction_Sampleのコンストラクタ
 		/// 
 		/// </summary>
