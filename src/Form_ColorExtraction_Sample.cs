@@ -120,7 +120,7 @@ namespace ColorExtraction_Sample
 			NumericUpDownTolerance3.Enabled = false;
 		}
 		#endregion
-		#region Form_ColorExtraction_Sample_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs 
+		#region Form_ColorExtraction_Sample_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		/// <summary>
 		/// Both native buffers are released here explicitly, and before teardown, since the comment
 		/// below says their destructors are not called.
